@@ -1,0 +1,198 @@
+using UnityEngine;
+using System;
+using System.Runtime.InteropServices;
+
+namespace Game_Platform
+{
+    public class XQLJBIOSPlatform : PlatformBase
+    {
+
+        [DllImport("__Internal")]
+        private static extern void APPSInit();
+
+        [DllImport("__Internal")]
+        private static extern void APPSLogin(string packagename, string appPayUrl, string aborder_url,string auto_login);
+
+        [DllImport("__Internal")]
+        private static extern void APPSSubmitUserGameData(
+            string roleID,
+            string roleName,
+            int serverID,
+            string serverName,
+            string level,
+            int vipLevel,
+            string behavior,
+            int registerTime,
+            int currentTime,
+            int balance,
+            string partyName);
+
+        [DllImport("__Internal")]
+        private static extern void APPSLogout();
+
+        [DllImport("__Internal")]
+        private static extern bool APPIsPaying(string productID);
+
+        [DllImport("__Internal")]
+        private static extern void APPSPay(string payway, string appProductID, string abProductID, string abNotifyurl, int price, string order, string iosNotifyurl, string payContent);
+
+        [DllImport("__Internal")]
+        private static extern void APPSDownloadGame(string downloadurl);
+
+        [DllImport("__Internal")]
+        private static extern string iOSgetIDFA();
+
+        string k_packName = string.Empty;
+
+        public override void Init()
+        {
+            APPSInit();
+        }
+
+        public override bool IsShowAccount()
+        {
+            return false;
+        }
+
+        public override void Login()
+        {
+            APPSLogin(PlatformMgr.instance.packageName, Setting.NOTIFY_URL1, Setting.ABORDER_URL, Setting.AUTO_LOGIN.ToString());
+        }
+
+        public override void SubmitUserConfig(params object[] paramList)
+        {
+            if (paramList == null || paramList.Length < 11) return;
+            APPSSubmitUserGameData(
+                (string)paramList[0],
+                (string)paramList[1],
+                (int)paramList[3],
+                (string)paramList[4],
+                (string)paramList[2],
+                (int)paramList[9],
+                (string)paramList[7],
+                (int)paramList[5],
+                (int)paramList[6],
+                (int)paramList[8],
+                (string)paramList[10]
+            );
+        }
+
+        public override void Logout()
+        {
+            APPSLogout();
+        }
+
+        public override bool IsPaying(string productId)
+        {
+            string payInfo = GetPayInfo(productId, k_packName);
+            string[] paySectionList = payInfo.Split('|');
+            return APPIsPaying(paySectionList[0]);
+        }
+
+        public override void Pay(params object[] paramList)
+        {
+            if (paramList.Length < 14) return;
+            string payInfo = GetPayInfo((string)paramList[3], k_packName);
+            string[] paySectionList = payInfo.Split('|');
+            APPSPay(Setting.APPPAY_WAY, paySectionList[0], paySectionList[1], Setting.NOTIFY_URL, (int)paramList[1], (string)paramList[9], Setting.NOTIFY_URL1, (string)paramList[2]);
+        }
+
+        public string GetABPayNotifyrul(string packageName)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// 返回SGC渠道支付信息
+        /// 格式 applepayforproductid | abpayforproductid | productname
+        /// </summary>
+        /// <returns>The pay info.</returns>
+        /// <param name="productid">Productid.</param>
+        public string GetPayInfo(string productid, string packageName)
+        {
+            switch (productid)
+            {
+                case "101":
+                    return string.Format("SGC_{0}_m1t4g250|1|超值月卡", packageName);
+                case "102":
+                    return string.Format("SGC_{0}_m1t10g680|2|至尊月卡", packageName);
+                case "103":
+                    return string.Format("SGC_{0}_m1t30g1980|3|永久月卡", packageName);
+                case "155":
+                    return string.Format("SGC_{0}_t60g6480|4|6480元宝", packageName);
+                case "154":
+                    return string.Format("SGC_{0}_t50g3280|5|3280元宝", packageName);
+                case "153":
+                    return string.Format("SGC_{0}_t30g1980|6|1980元宝", packageName);
+                case "152":
+                    return string.Format("SGC_{0}_t15g980|7|980元宝", packageName);
+                case "151":
+                    return string.Format("SGC_{0}_t5g300|8|300元宝", packageName);
+                case "150":
+                    return string.Format("SGC_{0}_t1g60|9|60元宝", packageName);
+                case "201":
+                    return string.Format("SGC_{0}_ttlb1|10|1元礼包", packageName);
+                case "202":
+                    return string.Format("SGC_{0}_ttlb3|11|3元礼包", packageName);
+                case "203":
+                    return string.Format("SGC_{0}_ttlb6|12|6元礼包", packageName);
+                case "251":
+                    return string.Format("SGC_{0}_dbqba1|13|神秘1元礼包", packageName);
+                case "252":
+                    return string.Format("SGC_{0}_dbqba3|14|神秘3元礼包", packageName);
+                case "253":
+                    return string.Format("SGC_{0}_dbqba6|15|神秘6元礼包", packageName);
+                case "254":
+                    return string.Format("SGC_{0}_dbqbb3|16|华丽3元礼包", packageName);
+                case "255":
+                    return string.Format("SGC_{0}_dbqbb6|17|华丽6元礼包", packageName);
+                case "256":
+                    return string.Format("SGC_{0}_dbqbb8|18|华丽8元礼包", packageName);
+                case "257":
+                    return string.Format("SGC_{0}_dbqbc6|19|至尊6元礼包", packageName);
+                case "258":
+                    return string.Format("SGC_{0}_dbqbc8|20|至尊8元礼包", packageName);
+                case "259":
+                    return string.Format("SGC_{0}_dbqbc12|21|至尊12元礼包", packageName);
+            }
+            return string.Empty;
+        }
+
+        public override void DownloadGame(params object[] paramList)
+        {
+            if (paramList.Length < 2)
+                return;
+            APPSDownloadGame(paramList[0].ToString());
+        }
+
+        public override string GetPhoneIDFA()
+        {
+            return iOSgetIDFA();
+        }
+
+        public override string GetPackageName()
+        {
+            return "asfa";
+        }
+
+        public override string GetBundleID()
+        {
+            return string.Empty;
+        }
+
+        public override void ShowUserCenter(int serverId, string roleId)
+        {
+
+        }
+
+        public override void WechatInit()
+        {
+
+        }
+
+        public override string GetXCProjmods()
+        {
+            return Application.dataPath + "/Editor/XUPorter/Mods/XQLJBIOS.projmods";
+        }
+    }
+}
