@@ -49,7 +49,7 @@ namespace Game_Platform
 
         public override void Login()
         {
-            APPSLogin(packageName, Setting.NOTIFY_URL1, Setting.ABORDER_URL, Setting.AUTO_LOGIN.ToString());
+            APPSLogin(PlatformMgr.instance.packageName, Setting.NOTIFY_URL1, Setting.ABORDER_URL, Setting.AUTO_LOGIN.ToString());
         }
 
         public override void SubmitUserConfig(params object[] paramList)

@@ -19,6 +19,9 @@ namespace Game_Platform.Tests
 
             Assert.Equal($"APPSLogin(asfa, {Setting.NOTIFY_URL1}, {Setting.ABORDER_URL}, True)\nAPPSLogout()\n",
                 NativeCalls("WYIOS", () => { platform.Login(); platform.Logout(); }));
+
+            PlatformBase xgios = Start("XGIOS");
+            Assert.Equal($"APPSLogin(asfa, {Setting.NOTIFY_URL1}, {Setting.ABORDER_URL}, True)\n", NativeCalls("XGIOS", xgios.Login));
         }
 
         [Fact]
